@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace assembly_line_balance_demo_ga_dp_obrato_2013
+{
+    public partial class Menubar : UserControl
+    {
+        public Menubar()
+        {
+            InitializeComponent();
+        }
+        
+    }
+}
