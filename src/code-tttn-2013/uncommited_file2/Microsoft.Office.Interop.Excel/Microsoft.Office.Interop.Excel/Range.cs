@@ -5,13 +5,13 @@ namespace Microsoft.Office.Interop.Excel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [Guid("00020846-0000-0000-C000-000000000046"), TypeIdentifier]
+    [Guid("00020846-0000-0000-C000-000000000046")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
     public interface Range : IEnumerable
     {
         [IndexerName("_Default")]
-        object this[[param: In, MarshalAs(UnmanagedType.Struct), Optional] object RowIndex, [param: In, MarshalAs(UnmanagedType.Struct), Optional] object ColumnIndex] { 
+        dynamic this[[param: In, MarshalAs(UnmanagedType.Struct), Optional] object RowIndex, [param: In, MarshalAs(UnmanagedType.Struct), Optional] object ColumnIndex] { 
             [return: MarshalAs(UnmanagedType.Struct)]
             [MethodImpl(MethodImplOptions.PreserveSig), DispId(0)]
             get;
