@@ -69,14 +69,14 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
                                 if (randomValue.NextDouble() < mutationRate)
                                     offSpring1 = Mutation(offSpring1);
                                 //Update the population 
-                                population.Add(offSpring1);
+                                lock (population) population.Add(offSpring1);
                                 ++childCount;
                             }
                             if (IsNewIndividual(offSpring2, parent1, parent2))
                             {
                                 if (randomValue.NextDouble() < mutationRate)
                                     offSpring2 = Mutation(offSpring2);
-                                population.Add(offSpring2);
+                                lock (population) population.Add(offSpring2);
                                 ++childCount;
                             }
                         }

@@ -41,7 +41,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
         public InputDataSerialize SerializeReader(string path = "", string name = "LVTNDB.bin") {
             try {
                 BinaryFormatter binaryFormatter = new BinaryFormatter();
-                Stream streamRead = File.Open(path + name, FileMode.Open);
+                Stream streamRead = File.Open(path + name, FileMode.Open, FileAccess.Read, FileShare.Read);
                 InputDataSerialize inputDataModel = (InputDataSerialize)binaryFormatter
                             .Deserialize(streamRead);
                 streamRead.Close();
