@@ -99,8 +99,8 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Tests
         public void StationsOpenOnAChangeOfMachineAndWhenATaskDoesNotFit()
         {
             var rules = new StationRules(SmallModel());
-            Assert.Equal(1, rules.Count(1, 2));          // 4 + 5 fit in 10
-            Assert.Equal(2, rules.Count(1, 2, 3));       // 3 more does not
+            Assert.Equal(1, rules.Count(2, 3, 6));       // 5 + 3 + 2 fill the 10 exactly
+            Assert.Equal(2, rules.Count(1, 2, 3));       // 4 + 5 fit, 3 more does not
             Assert.Equal(2, rules.Count(3, 5));          // 3 + 6 fit, but on two machines
             List<WorkStation> stations = rules.Parse(1, 2, 3);
             Assert.Equal(new[] { 1, 2 }, stations[0].taskList.Select(t => t.id));
