@@ -207,19 +207,16 @@ namespace Microsoft.Office.Interop.Excel
         public object Value2
         {
             get { return sheet.GetValue(firstRow, firstColumn); }
+            // An array fills the cells in order, one value fills them all.
             set
             {
-                IEnumerable<object> values = value is Array ? ((Array)value).Cast<object>() : null;
-                IEnumerator<object> next = values == null ? null : values.GetEnumerator();
+                IEnumerator values = value is Array ? ((Array)value).GetEnumerator() : null;
                 for (int row = firstRow; row <= lastRow; row++)
                     for (int column = firstColumn; column <= lastColumn; column++)
                     {
-                        if (next == null)
-                            sheet.SetValue(row, column, value);
-                        else if (next.MoveNext())
-                            sheet.SetValue(row, column, next.Current);
-                        else
+                        if (values != null && !values.MoveNext())
                             return;
+                        sheet.SetValue(row, column, values == null ? value : values.Current);
                     }
             }
         }
