@@ -118,7 +118,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Controller.Algorithm
                             for (int j = 0; j < countWorkStationTemp - 1; j++)
                             {
                                 WorkStation ws = new WorkStation(prevMachine);
-                                ws.addTaskToWorkStation(tcur, (int)ct);
+                                ws.addTaskToWorkStation(tcur, ct);
                                 result.Add(ws);
                             }
                         }
@@ -129,7 +129,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Controller.Algorithm
                             for (int j = 0; j < countWorkStationTemp - 1; j++)
                             {
                                 WorkStation ws = new WorkStation(prevMachine);
-                                ws.addTaskToWorkStation(tcur, (int)ct);
+                                ws.addTaskToWorkStation(tcur, ct);
                                 result.Add(ws);
                             }
                             WorkStation lWs = new WorkStation(prevMachine);
@@ -165,7 +165,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Controller.Algorithm
                         for (int j = 0; j < countWorkStationTemp - 1; j++)
                         {
                             WorkStation ws = new WorkStation(prevMachine);
-                            ws.addTaskToWorkStation(tcur, (int)ct);
+                            ws.addTaskToWorkStation(tcur, ct);
                             result.Add(ws);
                         }
                         WorkStation lWs = new WorkStation(prevMachine);

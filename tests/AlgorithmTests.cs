@@ -116,6 +116,9 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Tests
             List<WorkStation> stations = rules.Parse(4);
             Assert.Equal(new[] { 10f, 10f, 5f }, stations.Select(ws => ws.taskList.Single().time_estimate));
             Assert.All(stations, ws => Assert.Equal(2, ws.machineNumber));
+            InputData fractional = SmallModel();
+            fractional.cycle_time = 12.5f;               // a full station holds the whole cycle time, cents included
+            Assert.Equal(new[] { 12.5f, 12.5f }, new StationRules(fractional).Parse(4).Select(ws => ws.taskList.Single().time_estimate));
         }
     }
 }
