@@ -194,14 +194,15 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Controller.Algorithm
             float ct = inputData.cycle_time;
             float bufLastWs = ct;
             if (prevTask == null || prevTask.machine_number != lastTask.machine_number)
-                bufLastWs -= lastTask.time_estimate % ct;
+                bufLastWs -= lastTask.time_estimate - ((int)Math.Ceiling(lastTask.time_estimate / ct) - 1) * ct;
             else
             {
                 Dictionary<int, Task> listTask = inputData.listTask;
                 List<int> remainWsGens = new List<int>();
                 int r = schedule.Count - 3;
                 while (r > 0 && listTask[schedule[r]].machine_number == lastTask.machine_number) r--;
-                if (r < 0) r = 0;
+                if (r < 0 || listTask[schedule[r]].machine_number != lastTask.machine_number) r++;
+                bufLastWs = 0; // no station of this machine is open before the first task of its run
 
                 remainWsGens = schedule.GetRange(r, schedule.Count - r);
                 foreach (int i in remainWsGens)

@@ -23,7 +23,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
             this.mutationRate = mutationRate;
             this.parent1Index = parent1Index;
             this.parent2Index = parent2Index;
-            randomValue = new Random();
+            randomValue = new Random(Guid.NewGuid().GetHashCode());
         }
 
         /// <summary>

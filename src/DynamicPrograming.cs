@@ -52,6 +52,9 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
             } catch (OutOfMemoryException e) {
                 Console.Write("Out Memory \n");
             }
+            //stopped or out of memory before any complete schedule: the result is an empty one
+            if (!scheduleListDictionary.ContainsKey(finalKeyTasks))
+                scheduleListDictionary.Add(finalKeyTasks, new List<List<int>> { new List<int>() });
             int bestWorkStation = CountWorkStation(scheduleListDictionary[finalKeyTasks].ElementAt(0));
             List<int> mySchedule = scheduleListDictionary[finalKeyTasks].ElementAt(0);
             foreach (List<int> schedule in scheduleListDictionary[finalKeyTasks]) {
@@ -287,6 +290,8 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
                         }
                     }
                 }
+                if (stopSolvingProblem)
+                    return;
                 List<List<int>> listSchedules = new List<List<int>>();
                 foreach (List<int> eachSchedule in scheduleListDictionary[myKey]) {
                     List<int> schedule = new List<int>();

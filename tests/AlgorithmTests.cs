@@ -23,22 +23,46 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Tests
         {
             return parseScheduleToWorkStation(schedule.ToList());
         }
+
+        public float Remain(params int[] schedule)
+        {
+            return CountRemainTimeOfLastWorkstation(schedule.ToList());
+        }
     }
 
+    // Draws 0 (the first choice) as many times as it is given, then nearly 1 (the last choice).
+    class FirstThenLastRandom : Random
+    {
+        int firstDraws;
+
+        public FirstThenLastRandom(int firstDraws)
+        {
+            this.firstDraws = firstDraws;
+        }
+
+        public override double NextDouble()
+        {
+            return firstDraws-- > 0 ? 0 : 0.999999;
+        }
+    }
+
+    // In the runners' collection: the ants of both draw from the one static AntColonyAlgorithm.randomValue.
+    [Collection("LVTNDB")]
     public class AlgorithmTests
     {
         // Cycle time 10; task 4 (25) is longer than the cycle time; machines 1 and 2.
         internal static InputData SmallModel()
         {
-            var tasks = new[]
-            {
-                new Task(1, 4, "t1", 1, new List<int>()),
+            return Model(new Task(1, 4, "t1", 1, new List<int>()),
                 new Task(2, 5, "t2", 1, new List<int> { 1 }),
                 new Task(3, 3, "t3", 1, new List<int> { 1 }),
                 new Task(4, 25, "t4", 2, new List<int> { 2, 3 }),
                 new Task(5, 6, "t5", 2, new List<int> { 4 }),
-                new Task(6, 2, "t6", 1, new List<int> { 5 }),
-            };
+                new Task(6, 2, "t6", 1, new List<int> { 5 }));
+        }
+
+        static InputData Model(params Task[] tasks)
+        {
             foreach (Task task in tasks)
                 task.post_tasks = tasks.Where(t => t.pre_tasks.Contains(task.id)).Select(t => t.id).ToList();
             return new InputData { cycle_time = 10, model = 1, listTask = tasks.ToDictionary(t => t.id) };
@@ -85,6 +109,23 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Tests
         {
             InputData input = SmallModel();
             AssertSolved(input, new HillClimbingAlgorithm(input));
+            InputData oneTask = Model(new Task(1, 4, "t1", 1, new List<int>()));
+            AssertSolved(oneTask, new HillClimbingAlgorithm(oneTask));
+        }
+
+        [Fact]
+        public void AStopBeforeTheRunStillEndsItWithTheSolvedEvent()
+        {
+            InputData input = SmallModel();
+            foreach (Controller.Algorithm.Algorithm algorithm in new Controller.Algorithm.Algorithm[] {
+                new DynamicPrograming(input, new SolveALBPEventDPArgs("Dynamic Algorithm")), new HillClimbingAlgorithm(input) })
+            {
+                SolvedProblemSuccessfullyArgs solved = null;
+                algorithm.SolvingProblemSuccessfully += (sender, e) => solved = (SolvedProblemSuccessfullyArgs)e;
+                algorithm.StopSolving();
+                algorithm.Solve();
+                Assert.NotNull(solved);
+            }
         }
 
         [Fact]
@@ -93,6 +134,21 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Tests
             InputData input = SmallModel();
             var dict = new Dictionary<string, float> { { "ant_number", 5 }, { "loop_number", 3 } };
             AssertSolved(input, new AntColonyAlgorithm(input, new SolveALBPEventACArgs(dict)));
+        }
+
+        [Fact]
+        public void AntColonyKeepsTheBestPathOfEveryLoop()
+        {
+            // The first loop's ant takes 1 2 3 (2 stations), the second's 2 3 1 (3 stations).
+            InputData input = Model(new Task(1, 5, "t1", 1, new List<int>()), new Task(2, 5, "t2", 1, new List<int>()),
+                new Task(3, 5, "t3", 2, new List<int> { 2 }));
+            var dict = new Dictionary<string, float> { { "ant_number", 1 }, { "loop_number", 2 } };
+            var algorithm = new AntColonyAlgorithm(input, new SolveALBPEventACArgs(dict));
+            AntColonyAlgorithm.randomValue = new FirstThenLastRandom(3);
+            SolvedProblemSuccessfullyArgs solved = null;
+            algorithm.SolvingProblemSuccessfully += (sender, e) => solved = (SolvedProblemSuccessfullyArgs)e;
+            algorithm.Solve();
+            Assert.Equal(2, solved.acceptableSolutionWorkStationList.Count);
         }
 
         [Fact]
@@ -119,6 +175,19 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Tests
             InputData fractional = SmallModel();
             fractional.cycle_time = 12.5f;               // a full station holds the whole cycle time, cents included
             Assert.Equal(new[] { 12.5f, 12.5f }, new StationRules(fractional).Parse(4).Select(ws => ws.taskList.Single().time_estimate));
+        }
+
+        [Fact]
+        public void TheLastStationKeepsWhatItsOwnMachinesRunLeavesFree()
+        {
+            var rules = new StationRules(SmallModel());
+            Assert.Equal(1f, rules.Remain(5, 1, 3, 6));  // 4 + 3 + 2 on machine 1, after task 5 on machine 2
+            InputData fractional = SmallModel();
+            fractional.cycle_time = 12.5f;               // task 4 (25) fills two stations exactly
+            Assert.Equal(0f, new StationRules(fractional).Remain(4));
+            InputData shortAfterLong = SmallModel();
+            shortAfterLong.listTask[3].machine_number = 2; // 3 fits in the 5 that task 4 leaves free
+            Assert.Equal(2f, new StationRules(shortAfterLong).Remain(4, 3));
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using assembly_line_balance_demo_ga_dp_obrato_2013.Controller;
 using Xunit;
@@ -45,6 +46,27 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Tests
             Assert.Equal(Enumerable.Range(1, 6), loaded.tasks.Keys.OrderBy(id => id));
             Assert.Equal(64.5f, loaded.tasks[2].time_estimate);
             Assert.Equal(new[] { 1, 2 }, loaded.tasks[3].pre_tasks);
+
+            input.initData(3);                           // no such model: the load is reported unsuccessful
+            Assert.Null(loaded.tasks);
+        }
+
+        static void Subscriber(object sender, System.EventArgs e)
+        {
+        }
+
+        [Fact]
+        public void SerializeReaderRefusesAFileThatIsNoExport()
+        {
+            byte[] export = File.ReadAllBytes("LVTNDB.bin");
+            File.WriteAllBytes("cut.bin", export.Take(export.Length / 2).ToArray());
+            Assert.Null(new InputDataSerialize().SerializeReader("", "cut.bin"));
+
+            var subscribed = new InputDataSerialize();       // an event handler is no part of an export
+            subscribed.inputDataList.Add(ExportedDatabase.Load(2));
+            subscribed.inputDataList[0].LoadDataSuccessfully += Subscriber;
+            subscribed.SerializeWriter("", "subscribed.bin");
+            Assert.Null(new InputDataSerialize().SerializeReader("", "subscribed.bin"));
         }
     }
 }

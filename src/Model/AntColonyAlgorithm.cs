@@ -43,10 +43,10 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
             Stopwatch sw = new Stopwatch();
             sw.Start();
             int tmp = 0;
-            List<__Ant> antColony = null;
+            List<__Ant> antColony = new List<__Ant>(); // the ants of every loop, so the best path of any loop is found
             while (tmp < loopTime)
             {
-                antColony = InitAntColony();
+                antColony.AddRange(InitAntColony());
                 ReleaseAnt();
                 UpdatePheromone(antColony);
                 tmp++;

@@ -22,7 +22,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
                 Excel._Worksheet oSheet = xlWorkbook.Sheets.Add();
                 oSheet.Name = m.ToString();
                 // header row.
-                oSheet.Range["A1", "D1"].Value2 = header;
+                oSheet.Range["A1", "E1"].Value2 = header;
 
                 var GAO = new GaObject(m, oSheet);
                 var th = new Thread(GAO.Solve);

@@ -93,7 +93,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
 
                         if (randomValue.NextDouble() < sargs.dict["crossover_rate"])
                         {
-                            var crossoverObject = new CrossOverObject(this.population, this.inputData.listTask, sargs.dict["mutation_rate"], randomInd1, randomInd2);
+                            var crossoverObject = new CrossOverObject(this.population, this.inputData.listTask, (float)mutation_rate, selectIndex[randomInd1], selectIndex[randomInd2]);
                             var thCrossoverObject = new Thread(crossoverObject.CrossOver);
                             listThreadCrossOver.Add(thCrossoverObject);
                             thCrossoverObject.Start();

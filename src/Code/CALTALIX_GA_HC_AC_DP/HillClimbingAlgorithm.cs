@@ -94,7 +94,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
         /// <returns></returns>
         private List<int> FindTheFinalSolution(List<int> currentState, List<List<int>> tempStates)
         {
-            List<int> bestState = null;
+            List<int> bestState = currentState;
             while (currentState.Count < taskList.Count && !this.stopSolvingProblem)
             {
                 bestState = null;
@@ -172,7 +172,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
         }
         private List<int> TryToJumpOverLocalOptimization(List<int> currentState, int stepJump = 7)
         {
-            List<int> bestState = null;
+            List<int> bestState = null, bestFuture = null;
             foreach (int taskID in taskList.Keys)
             {
                 if (!CanAddthisTaskToSchedule(taskID, currentState)) { continue; }
@@ -180,8 +180,14 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
                 temp.Add(taskID);
                 int countCPS = CountWorkStation(temp);
                 int countBest = bestState != null ? CountWorkStation(bestState) : int.MaxValue;
-                if (countCPS < countBest) bestState = temp;
-                else if (countCPS == countBest && stepJump > 0) TryToJumpOverLocalOptimization(temp, stepJump - 1);
+                if (countCPS < countBest) { bestState = temp; bestFuture = null; }
+                else if (countCPS == countBest && stepJump > 0)
+                {
+                    // a tie goes to the state whose next steps need fewer workstations
+                    List<int> future = TryToJumpOverLocalOptimization(temp, stepJump - 1);
+                    bestFuture = bestFuture ?? TryToJumpOverLocalOptimization(bestState, stepJump - 1);
+                    if (future != null && CountWorkStation(future) < CountWorkStation(bestFuture)) { bestState = temp; bestFuture = future; }
+                }
             }
             return bestState;
         }

@@ -57,10 +57,12 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
         public void initDataFromFile(int model)
         {
             InputDataSerialize inputData = new InputDataSerialize();
-            inputData = inputData.SerializeReader(@"", "LVTNDB.bin");
+            inputData = inputData.SerializeReader(@"", "LVTNDB.bin") ?? inputData;
 
             //filter data in list loaded from file have model same parameter model
             var matchedList = inputData.inputDataList.Where(inputList=>inputList.model==model);
+            //no such model (or no file to read): no tasks, so the load is reported unsuccessful
+            if (!matchedList.Any()) { this.listTask = null; return; }
             //suppose that the first
             this.model = matchedList.First().model;
             this.listTask = matchedList.First().listTask;

@@ -17,7 +17,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
             stop_solving_button.IsEnabled = false;
                   
             InputDataSerialize contentSerialized = new InputDataSerialize();
-            InputDataSerialize inputdata = contentSerialized.SerializeReader("", "LVTNDB.bin");
+            InputDataSerialize inputdata = contentSerialized.SerializeReader("", "LVTNDB.bin") ?? contentSerialized;
 
             // add combobox into 
             foreach (int model in inputdata.modelList)
