@@ -1,5 +1,5 @@
 -- Schema and sample data of the assembly line database (tblModel, tblTask), as the LINQ to SQL mapping in
--- database_object.cs and Taskdb.cs reads it. Make the database file the program reads with:
+-- Modeldb.cs and Taskdb.cs reads it. Make the database file the program reads with:
 --   sqlite3 LVTNDB.sdf < db/LVTNDB.sql
 
 CREATE TABLE tblModel (
