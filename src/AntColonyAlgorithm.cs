@@ -13,14 +13,13 @@ using System.IO;
 using System.Diagnostics;
 namespace assembly_line_balance_demo_ga_dp_obrato_2013
 {
-    using __Ant = assembly_line_balance_demo_ga_dp_obrato_2013.Model.Ant;
     public class AntColonyAlgorithm : Algorithm
     {
         private SolveALBPEventACArgs sargs;
         private int antNumber;
         private int loopTime;
         private Dictionary<int, Task> taskList;
-        private List<__Ant> antColonyList;
+        private List<Ant> antColonyList;
         private Pheromones pheromonesList;
         public static Random randomValue;
         //Constructor
@@ -42,14 +41,14 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
         {
             Stopwatch sw = new Stopwatch();
             sw.Start();
-            int tmp = 0;
-            List<__Ant> antColony = new List<__Ant>(); // the ants of every loop, so the best path of any loop is found
-            while (tmp < loopTime)
+            int loop = 0;
+            List<Ant> antColony = new List<Ant>(); // the ants of every loop, so the best path of any loop is found
+            while (loop < loopTime)
             {
                 antColony.AddRange(InitAntColony());
                 ReleaseAnt();
                 UpdatePheromone(antColony);
-                tmp++;
+                loop++;
             }
             List<int> result = FoundResult(antColony);
             PrintOutResult(result,outputName);
@@ -73,7 +72,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
         {
             List<Thread> listThread = new List<Thread>();
             Thread thr;
-            foreach (__Ant ant in antColonyList)
+            foreach (Ant ant in antColonyList)
             {
                 thr = new Thread(new ThreadStart(ant.FindPath));
                 listThread.Add(thr);
@@ -104,29 +103,29 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
                 prev = cur;
             }
         }
-        public void UpdatePheromone(List<__Ant> antColony)
+        public void UpdatePheromone(List<Ant> antColony)
         {
             List<List<int>> updateMatrix = new List<List<int>>();
-            foreach (__Ant ant in antColonyList)
+            foreach (Ant ant in antColonyList)
             {
                 UpdatePheromoneForSpecifyPath(ant.path);
             }
         }
-        public List<__Ant> InitAntColony()
+        public List<Ant> InitAntColony()
         {
-            antColonyList = new List<__Ant>();
+            antColonyList = new List<Ant>();
             for (int i = 0; i < antNumber; i++)
             {
-                antColonyList.Add(new __Ant(inputData,pheromonesList));
+                antColonyList.Add(new Ant(inputData,pheromonesList));
             }
             return antColonyList;
         }
-        public List<int> FoundResult(List<__Ant> antColonyList)
+        public List<int> FoundResult(List<Ant> antColonyList)
         {
             int minWs = int.MaxValue;
             List<int> result = new List<int>();
             int countWs;
-            foreach (__Ant ant in antColonyList)
+            foreach (Ant ant in antColonyList)
             {
                 countWs = CountWorkStation(ant.path);
                 if (countWs < minWs)

@@ -20,8 +20,8 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
                             Type.Missing, Type.Missing, Type.Missing);
                 oSheet.Name = item.ToString();
                 oSheet.get_Range("A1", "C1").Value2 = headers;
-                DPThread x = new DPThread(item,oSheet);
-                threadObj = new Thread(new ThreadStart(x.Solve));
+                DPThread dpThread = new DPThread(item,oSheet);
+                threadObj = new Thread(new ThreadStart(dpThread.Solve));
                 threadList.Add(threadObj);
                 threadObj.Start();
             }

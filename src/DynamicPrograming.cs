@@ -170,16 +170,16 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
             }
         }
 
-        private void copyList(List<int> sourceList, List<int> desList) {
-            foreach (int element in desList)
-                sourceList.Add(element);
+        private void copyList(List<int> destList, List<int> sourceList) {
+            foreach (int element in sourceList)
+                destList.Add(element);
         }
 
-        private void copyDictionary(Dictionary<int,List<int>> sourceDic, Dictionary<int, List<int>> destDic) {
-            foreach(KeyValuePair<int,List<int>> pair in destDic){
+        private void copyDictionary(Dictionary<int,List<int>> destDic, Dictionary<int, List<int>> sourceDic) {
+            foreach(KeyValuePair<int,List<int>> pair in sourceDic){
                 List<int> pairList = new List<int>();
                 copyList(pairList, pair.Value);
-                sourceDic.Add(pair.Key, pairList);
+                destDic.Add(pair.Key, pairList);
             }
 
         }
@@ -252,15 +252,15 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
                         listSchedule2.Add(keySubProlem);
                         scheduleListDictionary.Add(myKey, listSchedule2);
                     } else {
-                        List<int> xxx = new List<int>();
+                        List<int> schedule = new List<int>();
                         foreach (int k in keySubProlem) {
                             int size = k;
                             if (size != noSuccessorList.ElementAt(0))
-                                xxx.Add(size);
+                                schedule.Add(size);
                         }
-                        xxx.Add(noSuccessorList.ElementAt(0));
+                        schedule.Add(noSuccessorList.ElementAt(0));
                         List<List<int>> listSchedule2 = new List<List<int>>();
-                        listSchedule2.Add(xxx);
+                        listSchedule2.Add(schedule);
                         scheduleListDictionary.Add(myKey, listSchedule2);
                     }
                 }

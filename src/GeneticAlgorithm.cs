@@ -54,7 +54,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
             int t = (int)Math.Ceiling((this.inputData.listTask.Count * 3) / Math.Log10(this.populationCountRequire));
             s = t;
             double maxPopulation = 0, sum = 0, sumSqrt = 0, valueEst = Math.Pow(10, -7);
-            double var = double.MaxValue;
+            double variance = double.MaxValue;
             int countIterator = 0, countPop = 0;
 
             do
@@ -125,7 +125,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
                     countPop++;
                 }
 
-                var = sumSqrt / countPop - Math.Pow(sum / countPop, 2);
+                variance = sumSqrt / countPop - Math.Pow(sum / countPop, 2);
 
                 if ((double)this.population.Count / this.populationCountRequire > 3)
                 {
@@ -143,7 +143,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
                         this.population.RemoveAt(indexMax);
                     }
                 }
-            } while (!(Math.Abs(var) <= valueEst && Math.Abs(var) > Math.Pow(10, -10)) && countIterator < s && !this.stopSolvingProblem);
+            } while (!(Math.Abs(variance) <= valueEst && Math.Abs(variance) > Math.Pow(10, -10)) && countIterator < s && !this.stopSolvingProblem);
 
             //after stop criterion, find the acceptable solution
             List<int> suitableChromosome = FoundAcceptableSolution();

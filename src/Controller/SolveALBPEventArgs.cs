@@ -5,30 +5,30 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Controller
 {
     public class SolveALBPEventArgs : EventArgs
     {
-        private string adl;
+        private string algorithmName;
 
         public string algorithm
         {
-            get { return adl; }
-            set { adl = value; }
+            get { return algorithmName; }
+            set { algorithmName = value; }
         }
     }
 
     public class SolveALBPEventACArgs : SolveALBPEventArgs
     {
         public Dictionary<string, float> dict;
-        public SolveALBPEventACArgs(Dictionary<string, float> dict, string adl = "Ant Colony Algorithm")
+        public SolveALBPEventACArgs(Dictionary<string, float> dict, string algorithmName = "Ant Colony Algorithm")
         {
-            this.algorithm = adl;
+            this.algorithm = algorithmName;
             this.dict = dict;
         }
     }
 
     class SolveALBPEventDPArgs : SolveALBPEventArgs
     {
-        public SolveALBPEventDPArgs(string adl = "Dynamic Algorithm")
+        public SolveALBPEventDPArgs(string algorithmName = "Dynamic Algorithm")
         {
-            this.algorithm = adl;
+            this.algorithm = algorithmName;
         }
     }
 
@@ -58,9 +58,9 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Controller
     class SolveALBPEventGAArgs : SolveALBPEventArgs
     {
         public Dictionary<string, float> dict;
-        public SolveALBPEventGAArgs(Dictionary<string, float> dict, string adl = "Genetic Algorithm")
+        public SolveALBPEventGAArgs(Dictionary<string, float> dict, string algorithmName = "Genetic Algorithm")
         {
-            this.algorithm = adl;
+            this.algorithm = algorithmName;
             this.dict = dict;
         }
     }
