@@ -105,7 +105,6 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
         }
         public void UpdatePheromone(List<Ant> antColony)
         {
-            List<List<int>> updateMatrix = new List<List<int>>();
             foreach (Ant ant in antColonyList)
             {
                 UpdatePheromoneForSpecifyPath(ant.path);

@@ -26,8 +26,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
                 threadObj.Start();
             }
             foreach (Thread item in threadList) {
-                Thread threadObj = item;
-                threadObj.Join();
+                item.Join();
             }
             WorkBook.SaveAs(@"D:\output.xls",Type.Missing,Type.Missing,Type.Missing,Type.Missing,Type.Missing,Excel.XlSaveAsAccessMode.xlNoChange,Type.Missing,Type.Missing,Type.Missing,Type.Missing,Type.Missing);
         }

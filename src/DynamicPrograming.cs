@@ -229,13 +229,11 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
             if (stopSolvingProblem)
                 return;
             if (keySubProlem.Count == numberOfTasks) {
-                List<int> nextTasks = new List<int>();
-                nextTasks = GetTaskHasNoSuccessor(new List<int>());
+                List<int> nextTasks = GetTaskHasNoSuccessor(new List<int>());
                 foreach (int taskNoSuccessor in nextTasks) {
-                    int i = taskNoSuccessor;
                     List<int> listPostTasks = new List<int>();
-                    listPostTasks.Add(i);
-                    RecursionSolveProblem(i, GenerateSubProblem(listPostTasks));
+                    listPostTasks.Add(taskNoSuccessor);
+                    RecursionSolveProblem(taskNoSuccessor, GenerateSubProblem(listPostTasks));
                     if (stopSolvingProblem) {
                         break;
                     }
@@ -243,10 +241,8 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
             } else if (keySubProlem.Count == 2) {
                 string myKey = getSubProblemKeyFromTask(keySubProlem);
                 if (!scheduleListDictionary.ContainsKey(myKey)) {
-                    List<int> remainingTasks = new List<int>();
-                    remainingTasks = expextList(keySubProlem, listTask);
-                    List<int> noSuccessorList = new List<int>();
-                    noSuccessorList = GetTaskHasNoSuccessor(remainingTasks);
+                    List<int> remainingTasks = expextList(keySubProlem, listTask);
+                    List<int> noSuccessorList = GetTaskHasNoSuccessor(remainingTasks);
                     if (noSuccessorList.Count == 2) {
                         List<List<int>> listSchedule2 = new List<List<int>>();
                         listSchedule2.Add(keySubProlem);
@@ -254,9 +250,8 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
                     } else {
                         List<int> schedule = new List<int>();
                         foreach (int k in keySubProlem) {
-                            int size = k;
-                            if (size != noSuccessorList.ElementAt(0))
-                                schedule.Add(size);
+                            if (k != noSuccessorList.ElementAt(0))
+                                schedule.Add(k);
                         }
                         schedule.Add(noSuccessorList.ElementAt(0));
                         List<List<int>> listSchedule2 = new List<List<int>>();
@@ -275,16 +270,13 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013 {
             else{
                 string myKey = getSubProblemKeyFromTask(keySubProlem);
                 if (!scheduleListDictionary.ContainsKey(myKey)) {
-                    List<int> remainingTasks = new List<int>();
-                    remainingTasks = expextList(keySubProlem, listTask);
-                    List<int> noSuccessorList = new List<int>();
-                    noSuccessorList = GetTaskHasNoSuccessor(remainingTasks);
+                    List<int> remainingTasks = expextList(keySubProlem, listTask);
+                    List<int> noSuccessorList = GetTaskHasNoSuccessor(remainingTasks);
                     foreach (int taskNoSuccessor in noSuccessorList) {
-                        int i = taskNoSuccessor;
                         List<int> listPostTasks = new List<int>();
                         copyList(listPostTasks, remainingTasks);
-                        listPostTasks.Add(i);
-                        RecursionSolveProblem(i, GenerateSubProblem(listPostTasks));
+                        listPostTasks.Add(taskNoSuccessor);
+                        RecursionSolveProblem(taskNoSuccessor, GenerateSubProblem(listPostTasks));
                         if (stopSolvingProblem) {
                             break;
                         }

@@ -50,9 +50,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
 
             double mutation_rate = sargs.dict["mutation_rate"];
             mutation_rate = mutation_rate > 0.5 ? 1 - mutation_rate : mutation_rate;
-            int s;
-            int t = (int)Math.Ceiling((this.inputData.listTask.Count * 3) / Math.Log10(this.populationCountRequire));
-            s = t;
+            int maxIteration = (int)Math.Ceiling((this.inputData.listTask.Count * 3) / Math.Log10(this.populationCountRequire));
             double maxPopulation = 0, sum = 0, sumSqrt = 0, valueEst = Math.Pow(10, -7);
             double variance = double.MaxValue;
             int countIterator = 0, countPop = 0;
@@ -64,8 +62,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
                 List<int> selectIndex = new List<int>();
                 for (int i = 0; i < this.population.Count; i++)
                 {
-                    int A = RouletteWheel(this.population);
-                    selectIndex.Add(A);
+                    selectIndex.Add(RouletteWheel(this.population));
                 }
 
                 bool[] check = new bool[selectIndex.Count];
@@ -143,7 +140,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
                         this.population.RemoveAt(indexMax);
                     }
                 }
-            } while (!(Math.Abs(variance) <= valueEst && Math.Abs(variance) > Math.Pow(10, -10)) && countIterator < s && !this.stopSolvingProblem);
+            } while (!(Math.Abs(variance) <= valueEst && Math.Abs(variance) > Math.Pow(10, -10)) && countIterator < maxIteration && !this.stopSolvingProblem);
 
             //after stop criterion, find the acceptable solution
             List<int> suitableChromosome = FoundAcceptableSolution();
@@ -302,7 +299,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
             }
 
             //random p in [0,f]
-            double p = (double)randomValue.NextDouble() * f;
+            double p = randomValue.NextDouble() * f;
 
             double v = 0;
             int index = 0;
@@ -325,7 +322,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
             double c = 150; // c is demo value
             for (int i = 0; i < schedule.Count; i++)
             {             
-                sum += (double)rd(schedule[i]) * div *  Math.Log10((double)c / (i+1));
+                sum += rd(schedule[i]) * div *  Math.Log10(c / (i+1));
             }
             
             sum /= (schedule.Count) * Math.Log(c);

@@ -17,7 +17,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013.Model {
                     this.pheromoneFromSpecPoint[currentPosition].Add(nextPostition, density);
                 } else {
                     this.pheromoneFromSpecPoint[currentPosition][nextPostition]
-                         += density; ;
+                         += density;
                 }
             }
         }
