@@ -170,7 +170,7 @@ namespace assembly_line_balance_demo_ga_dp_obrato_2013
             if (countWorkstationForState1 < countWorkstationForState2) { return true; }
             return null;
         }
-        private List<int> TryToJumpOverLocalOptimization(List<int> currentState, int stepJump = 7)
+        private List<int> TryToJumpOverLocalOptimization(List<int> currentState, int stepJump = HillClimbingAlgorithm.stepJump)
         {
             List<int> bestState = null, bestFuture = null;
             foreach (int taskID in taskList.Keys)
